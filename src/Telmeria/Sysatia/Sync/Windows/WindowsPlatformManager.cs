@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Text;
+using Telmeria.Sysatia.Backend;
+using Telmeria.Sysatia.Interface;
+using Telmeria.Sysatia.Sync.Library.Interface.PlatformSpecific;
+using Telmeria.Sysatia.Sync.FileSystem;
+using Telmeria.Sysatia.Sync.Miscellaneous;
+using Telmeria.Utility;
+
+namespace Telmeria.Sysatia.Sync.Windows
+{
+  // ReSharper disable once InconsistentNaming
+  public class WindowsPlatformManager : PlatformManager
+  {
+    static readonly string[] _windowsFilters = new[]
+      {
+        "*/Thumbs.db",
+        "*/$Recycle.Bin/*",
+        "*/System Volume Information/*"
+      };
+
+    public static void Setup()
+    {
+      Instance = new WindowsPlatformManager();
+    }
+
+    private readonly ILink _linkInstance;
+    private readonly IThumbnailGenrator _thumbGenerator;
+
+    private WindowsPlatformManager()
+      : base()
+    {
+      _linkInstance = new WinLink();
+      _thumbGenerator = new DrawingThumbnailGenerator();
+    }
+
+    public override IFSWatcher MakeFSWatcher()
+    {
+      return new NativeFSWatcher();
+    }
+
+    public override IAccountHandler MakeBackend()
+    {
+      return new SysatiaAccountHandler();
+    }
+
+    public override DbProviderFactory DbProviderFactory
+    {
+      get { return System.Data.SQLite.SQLiteFactory.Instance; }
+    }
+
+    public override ILink Link
+    {
+      get { return _linkInstance; }
+    }
+
+    /// <summary>
+    /// Windows file names are case-insensitive, so paths differing only in case must compare equal
+    /// here.
+    /// </summary>
+    public override StringComparer FileSystemComparer
+    {
+      get { return StringComparer.InvariantCultureIgnoreCase; }
+
+    }
+
+    public override IThumbnailGenrator ThumbnailGenerator
+    {
+      get { return _thumbGenerator; }
+    }
+
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError = true, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
+    static extern uint GetLongPathName(string ShortPath, System.Text.StringBuilder sb, int buffer);
+
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
+    static extern uint GetShortPathName(string longpath, System.Text.StringBuilder sb, int buffer);
+
+    /// <summary>
+    /// Round-trips through the short (8.3) form so the long form comes back in the true on-disk
+    /// spelling of each part. Returns null when the long-path call fails, e.g. for a path that does
+    /// not exist.
+    /// </summary>
+    public override string GetPhysicalPath(string path)
+    {
+      var shortPath = new StringBuilder(255);
+      GetShortPathName(path, shortPath, shortPath.Capacity);
+      path = shortPath.ToString();
+
+      var longPath = new StringBuilder(255);
+      uint tmp = GetLongPathName(path, longPath, longPath.Capacity);
+      // A return below the capacity is the copied length; a larger return is the buffer size
+      // needed, in characters.
+      if (tmp > 0 && tmp < longPath.Capacity)
+      {
+        return longPath.ToString(0, (int)tmp);
+      }
+      if (tmp > 0)
+      {
+        // Retries once with the reported size; a path needing more than 255 characters takes this
+        // branch.
+        longPath = new StringBuilder((int)tmp);
+        tmp = GetLongPathName(path, longPath, longPath.Capacity);
+        return longPath.ToString(0, (int)tmp);
+      }
+      return null;
+    }
+
+    public override IEnumerable<string> SystemFilters
+    {
+      get { return _windowsFilters; }
+    }
+  }
+}
