@@ -78,5 +78,18 @@ namespace Tests
         Assert.Equal(new[] { "a.txt", "b.txt" }, rows);
       }
     }
+
+    [Fact]
+    public void PhysicalPathGivesTheSpellingOnDisk()
+    {
+      var platform = Platform();
+      Assert.True(platform.FileSystemComparer.Equals(@"C:\Sync\A.txt", @"c:\sync\a.TXT"));
+      Assert.False(platform.FileSystemComparer.Equals("a.txt", "b.txt"));
+      var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+      var file = Path.Combine(Directory.CreateDirectory(Path.Combine(folder, "Sync")).FullName, "File.txt");
+      File.WriteAllText(file, "");
+      Assert.Equal(file, platform.GetPhysicalPath(Path.Combine(folder, "SYNC", "file.TXT")));
+      Assert.Null(platform.GetPhysicalPath(Path.Combine(folder, "Sync", "missing.txt")));
+    }
   }
 }
