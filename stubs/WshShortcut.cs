@@ -15,6 +15,18 @@ namespace IWshRuntimeLibrary
 
     public string TargetPath { get; set; }
 
+    void IWshShortcut._VtblGap1_7()
+    {
+    }
+
+    void IWshShortcut._VtblGap2_1()
+    {
+    }
+
+    void IWshShortcut._VtblGap3_5()
+    {
+    }
+
     public void Save()
     {
       System.IO.File.WriteAllLines(_path, new[] { TargetPath, IconLocation });

@@ -2,8 +2,8 @@ namespace IWshRuntimeLibrary
 {
 
   /// <summary>
-  /// Hand-written interop view of the Windows Script Host shortcut object; the GUID and dispatch
-  /// IDs must match the COM type library.
+  /// Hand-written interop view of the Windows Script Host shortcut object; the GUID, dispatch IDs
+  /// and vtable slots (the _VtblGap methods) must match the COM type library.
   /// </summary>
   [System.Runtime.InteropServices.ComImport]
   [System.Runtime.InteropServices.Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
@@ -11,6 +11,8 @@ namespace IWshRuntimeLibrary
   [System.Runtime.InteropServices.TypeIdentifier]
   public interface IWshShortcut
   {
+    void _VtblGap1_7();
+
     /// <summary>
     /// Setters take BStr strings because the COM object expects them in that form.
     /// </summary>
@@ -25,6 +27,8 @@ namespace IWshRuntimeLibrary
       set;
     }
 
+    void _VtblGap2_1();
+
     string TargetPath
     {
       [System.Runtime.InteropServices.DispId(1005)]
@@ -35,6 +39,8 @@ namespace IWshRuntimeLibrary
       [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
       set;
     }
+
+    void _VtblGap3_5();
 
     /// <summary>
     /// Nothing is written to disk until Save is called.
