@@ -62,7 +62,7 @@ namespace Telmeria.Sysatia.Sync.Windows
     /// </summary>
     public override StringComparer FileSystemComparer
     {
-      get { return StringComparer.InvariantCultureIgnoreCase; }
+      get { return StringComparer.OrdinalIgnoreCase; }
 
     }
 
