@@ -85,7 +85,12 @@ namespace Telmeria.Sysatia.Sync.Windows
     public override string GetPhysicalPath(string path)
     {
       var shortPath = new StringBuilder(255);
-      GetShortPathName(path, shortPath, shortPath.Capacity);
+      uint size = GetShortPathName(path, shortPath, shortPath.Capacity);
+      if (size > shortPath.Capacity)
+      {
+        shortPath = new StringBuilder((int)size);
+        GetShortPathName(path, shortPath, shortPath.Capacity);
+      }
       path = shortPath.ToString();
 
       var longPath = new StringBuilder(255);
