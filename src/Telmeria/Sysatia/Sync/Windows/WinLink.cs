@@ -28,7 +28,7 @@ namespace Telmeria.Sysatia.Sync.Windows
         // Removing first means the old shortcut is deleted even when a new one cannot be made.
         RemoveLinks();
         // Expands a relative path, since the shortcut needs an absolute target.
-        path = new System.IO.DirectoryInfo(path).FullName;
+        path = new DirectoryInfo(path).FullName;
         var shell = new IWshRuntimeLibrary.WshShell();
         if (Directory.Exists(FAVOURITE_PATH))
         {
@@ -48,8 +48,7 @@ namespace Telmeria.Sysatia.Sync.Windows
     {
       if (Directory.Exists(FAVOURITE_PATH))
       {
-        string dest;
-        dest = Path.Combine(FAVOURITE_PATH, LINK_NAME);
+        string dest = Path.Combine(FAVOURITE_PATH, LINK_NAME);
         if (File.Exists(dest))
         {
           File.Delete(dest);
