@@ -30,7 +30,6 @@ namespace Telmeria.Sysatia.Sync.Windows
     private readonly IThumbnailGenrator _thumbGenerator;
 
     private WindowsPlatformManager()
-      : base()
     {
       _linkInstance = new WinLink();
       _thumbGenerator = new DrawingThumbnailGenerator();
