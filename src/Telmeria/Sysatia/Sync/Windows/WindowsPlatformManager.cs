@@ -71,10 +71,10 @@ namespace Telmeria.Sysatia.Sync.Windows
     }
 
     [System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError = true, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
-    static extern uint GetLongPathName(string ShortPath, System.Text.StringBuilder sb, int buffer);
+    static extern uint GetLongPathName(string shortPath, StringBuilder longPath, int bufferLength);
 
     [System.Runtime.InteropServices.DllImport("kernel32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
-    static extern uint GetShortPathName(string longpath, System.Text.StringBuilder sb, int buffer);
+    static extern uint GetShortPathName(string longPath, StringBuilder shortPath, int bufferLength);
 
     /// <summary>
     /// Round-trips through the short (8.3) form so the long form comes back in the true on-disk
