@@ -93,20 +93,20 @@ namespace Telmeria.Sysatia.Sync.Windows
       path = shortPath.ToString();
 
       var longPath = new StringBuilder(255);
-      uint tmp = GetLongPathName(path, longPath, longPath.Capacity);
+      uint length = GetLongPathName(path, longPath, longPath.Capacity);
       // A return below the capacity is the copied length; a larger return is the buffer size
       // needed, in characters.
-      if (tmp > 0 && tmp < longPath.Capacity)
+      if (length > 0 && length < longPath.Capacity)
       {
-        return longPath.ToString(0, (int)tmp);
+        return longPath.ToString(0, (int)length);
       }
-      if (tmp > 0)
+      if (length > 0)
       {
         // Retries once with the reported size; a path needing more than 255 characters takes this
         // branch.
-        longPath = new StringBuilder((int)tmp);
-        tmp = GetLongPathName(path, longPath, longPath.Capacity);
-        return longPath.ToString(0, (int)tmp);
+        longPath = new StringBuilder((int)length);
+        length = GetLongPathName(path, longPath, longPath.Capacity);
+        return longPath.ToString(0, (int)length);
       }
       return null;
     }
